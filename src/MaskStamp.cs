@@ -1,5 +1,4 @@
 using UnityEngine;
-using UnityEngine.Rendering;
 
 namespace DraroTia.MicroVerseCore
 {
@@ -14,7 +13,7 @@ namespace DraroTia.MicroVerseCore
          RGBA, RGB, R, G, B, A
       }
 
-      MaskTarget target;
+      public MaskTarget target;
 
       public Texture2D texture;
       public Color tint = Color.white;

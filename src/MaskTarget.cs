@@ -223,6 +223,19 @@ namespace DraroTia.MicroVerseCore
 			IL2CPP.il2cpp_runtime_invoke(MaskTarget.NativeMethodInfoPtr_InitTempData_Public_Void_Il2CppReferenceArray_1_Terrain_0, IL2CPP.Il2CppObjectBaseToPtrNotNull(this), (void**)args, ref ptr);
 			Il2CppException.RaiseExceptionIfNecessary(ptr);
 		}
+		/// <summary>
+		/// Destroys each render texture of tempRenderData and sets the field to null; does nothing
+		/// when it is already null.
+		/// </summary>
+		public void Dispose()
+		{
+			global::Il2CppSystem.Collections.Generic.Dictionary<Terrain, RenderTexture> data = tempRenderData;
+			if (data == null)
+				return;
+			foreach (RenderTexture texture in data.Values)
+				DestroyImmediate(texture);
+			tempRenderData = null;
+		}
 		[CallerCount(0), CachedScanResults(RefRangeStart = 0, RefRangeEnd = 0, XrefRangeStart = 611370, XrefRangeEnd = 611379, MetadataInitTokenRva = 0L, MetadataInitFlagRva = 0L)]
 		public unsafe MaskTarget() : this(IL2CPP.il2cpp_object_new(Il2CppClassPointerStore<MaskTarget>.NativeClassPtr))
 		{

@@ -1,0 +1,7 @@
+namespace DraroTia.MicroVerseCore
+{
+   [System.Serializable]
+   public class FilterSet
+   {
+   }
+}

@@ -1,0 +1,6 @@
+namespace DraroTia.MicroVerseCore
+{
+   public class MaskData
+   {
+   }
+}
