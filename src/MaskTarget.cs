@@ -37,11 +37,11 @@ namespace DraroTia.MicroVerseCore
 				}
 				set
 				{
-					nint intPtr = IL2CPP.Il2CppObjectBaseToPtrNotNull(this);
+					nint objectPtr = IL2CPP.Il2CppObjectBaseToPtrNotNull(this);
 					// Reference fields are written through the GC write barrier so the collector
 					// registers the new reference; a plain pointer store would bypass it. Passing
 					// null stores zero.
-					IL2CPP.il2cpp_gc_wbarrier_set_field(intPtr, (nint)((byte*)intPtr + (int)IL2CPP.il2cpp_field_get_offset(MaskTarget.TextureEntry.NativeFieldInfoPtr_terrainData)), IL2CPP.Il2CppObjectBaseToPtr(value));
+					IL2CPP.il2cpp_gc_wbarrier_set_field(objectPtr, (nint)((byte*)objectPtr + (int)IL2CPP.il2cpp_field_get_offset(MaskTarget.TextureEntry.NativeFieldInfoPtr_terrainData)), IL2CPP.Il2CppObjectBaseToPtr(value));
 				}
 			}
 			public unsafe Texture2D texture
@@ -53,17 +53,17 @@ namespace DraroTia.MicroVerseCore
 				}
 				set
 				{
-					nint intPtr = IL2CPP.Il2CppObjectBaseToPtrNotNull(this);
-					IL2CPP.il2cpp_gc_wbarrier_set_field(intPtr, (nint)((byte*)intPtr + (int)IL2CPP.il2cpp_field_get_offset(MaskTarget.TextureEntry.NativeFieldInfoPtr_texture)), IL2CPP.Il2CppObjectBaseToPtr(value));
+					nint objectPtr = IL2CPP.Il2CppObjectBaseToPtrNotNull(this);
+					IL2CPP.il2cpp_gc_wbarrier_set_field(objectPtr, (nint)((byte*)objectPtr + (int)IL2CPP.il2cpp_field_get_offset(MaskTarget.TextureEntry.NativeFieldInfoPtr_texture)), IL2CPP.Il2CppObjectBaseToPtr(value));
 				}
 			}
 			[CallerCount(0)]
 			public unsafe TextureEntry() : this(IL2CPP.il2cpp_object_new(Il2CppClassPointerStore<MaskTarget.TextureEntry>.NativeClassPtr))
 			{
-				nint ptr = default;
-				IL2CPP.il2cpp_runtime_invoke(MaskTarget.TextureEntry.NativeMethodInfoPtr__ctor_Public_Void_0, IL2CPP.Il2CppObjectBaseToPtrNotNull(this), null, ref ptr);
+				nint exceptionPtr = default;
+				IL2CPP.il2cpp_runtime_invoke(MaskTarget.TextureEntry.NativeMethodInfoPtr__ctor_Public_Void_0, IL2CPP.Il2CppObjectBaseToPtrNotNull(this), null, ref exceptionPtr);
 				// Turns a native exception reported by the invoke into a managed throw.
-				Il2CppException.RaiseExceptionIfNecessary(ptr);
+				Il2CppException.RaiseExceptionIfNecessary(exceptionPtr);
 			}
 			static TextureEntry()
 			{
@@ -152,8 +152,8 @@ namespace DraroTia.MicroVerseCore
 			}
 			set
 			{
-				nint intPtr = IL2CPP.Il2CppObjectBaseToPtrNotNull(this);
-				IL2CPP.il2cpp_gc_wbarrier_set_field(intPtr, (nint)((byte*)intPtr + (int)IL2CPP.il2cpp_field_get_offset(MaskTarget.NativeFieldInfoPtr_textures)), IL2CPP.Il2CppObjectBaseToPtr(value));
+				nint objectPtr = IL2CPP.Il2CppObjectBaseToPtrNotNull(this);
+				IL2CPP.il2cpp_gc_wbarrier_set_field(objectPtr, (nint)((byte*)objectPtr + (int)IL2CPP.il2cpp_field_get_offset(MaskTarget.NativeFieldInfoPtr_textures)), IL2CPP.Il2CppObjectBaseToPtr(value));
 			}
 		}
 		/// <summary>
@@ -168,8 +168,8 @@ namespace DraroTia.MicroVerseCore
 			}
 			set
 			{
-				nint intPtr = IL2CPP.Il2CppObjectBaseToPtrNotNull(this);
-				IL2CPP.il2cpp_gc_wbarrier_set_field(intPtr, (nint)((byte*)intPtr + (int)IL2CPP.il2cpp_field_get_offset(MaskTarget.NativeFieldInfoPtr_tempRenderData)), IL2CPP.Il2CppObjectBaseToPtr(value));
+				nint objectPtr = IL2CPP.Il2CppObjectBaseToPtrNotNull(this);
+				IL2CPP.il2cpp_gc_wbarrier_set_field(objectPtr, (nint)((byte*)objectPtr + (int)IL2CPP.il2cpp_field_get_offset(MaskTarget.NativeFieldInfoPtr_tempRenderData)), IL2CPP.Il2CppObjectBaseToPtr(value));
 			}
 		}
 		[CallerCount(0), CachedScanResults(RefRangeStart = 0, RefRangeEnd = 0, XrefRangeStart = 611324, XrefRangeEnd = 611339, MetadataInitTokenRva = 0L, MetadataInitFlagRva = 0L)]
@@ -177,51 +177,51 @@ namespace DraroTia.MicroVerseCore
 		{
 			// Throws before any arguments are marshalled if this wrapper has no native object.
 			IL2CPP.Il2CppObjectBaseToPtrNotNull(this);
-			nint ptr = default;
+			nint exceptionPtr = default;
 			nint* args = stackalloc nint[2];
 			// Arguments are converted with the null-allowing variant, so a null terrain or
 			// material reaches native code as a null pointer.
 			args[0] = IL2CPP.Il2CppObjectBaseToPtr(t);
 			args[1] = IL2CPP.Il2CppObjectBaseToPtr(mat);
-			IL2CPP.il2cpp_runtime_invoke(MaskTarget.NativeMethodInfoPtr_RenderToBuffer_Public_Void_Terrain_Material_0, IL2CPP.Il2CppObjectBaseToPtrNotNull(this), (void**)args, ref ptr);
+			IL2CPP.il2cpp_runtime_invoke(MaskTarget.NativeMethodInfoPtr_RenderToBuffer_Public_Void_Terrain_Material_0, IL2CPP.Il2CppObjectBaseToPtrNotNull(this), (void**)args, ref exceptionPtr);
 			// A native exception surfaces here as a managed exception, after the native call has
 			// already run.
-			Il2CppException.RaiseExceptionIfNecessary(ptr);
+			Il2CppException.RaiseExceptionIfNecessary(exceptionPtr);
 		}
 		[CallerCount(1), CachedScanResults(RefRangeStart = 611348, RefRangeEnd = 611349, XrefRangeStart = 611339, XrefRangeEnd = 611348, MetadataInitTokenRva = 0L, MetadataInitFlagRva = 0L)]
 		public unsafe RenderTexture ConvertToSDF(Terrain t)
 		{
 			IL2CPP.Il2CppObjectBaseToPtrNotNull(this);
-			nint ptr = default;
+			nint exceptionPtr = default;
 			nint* args = stackalloc nint[1];
 			args[0] = IL2CPP.Il2CppObjectBaseToPtr(t);
-			nint value = IL2CPP.il2cpp_runtime_invoke(MaskTarget.NativeMethodInfoPtr_ConvertToSDF_Public_RenderTexture_Terrain_0, IL2CPP.Il2CppObjectBaseToPtrNotNull(this), (void**)args, ref ptr);
-			Il2CppException.RaiseExceptionIfNecessary(ptr);
+			nint result = IL2CPP.il2cpp_runtime_invoke(MaskTarget.NativeMethodInfoPtr_ConvertToSDF_Public_RenderTexture_Terrain_0, IL2CPP.Il2CppObjectBaseToPtrNotNull(this), (void**)args, ref exceptionPtr);
+			Il2CppException.RaiseExceptionIfNecessary(exceptionPtr);
 			// Returns null when the native method returns no texture.
-			return (value != 0) ? Il2CppObjectPool.Get<RenderTexture>(value) : null;
+			return (result != 0) ? Il2CppObjectPool.Get<RenderTexture>(result) : null;
 		}
 		[CallerCount(1), CachedScanResults(RefRangeStart = 611351, RefRangeEnd = 611352, XrefRangeStart = 611349, XrefRangeEnd = 611351, MetadataInitTokenRva = 0L, MetadataInitFlagRva = 0L)]
 		public unsafe void SetRenderBuffer(Terrain t, RenderTexture tex)
 		{
 			IL2CPP.Il2CppObjectBaseToPtrNotNull(this);
-			nint ptr = default;
+			nint exceptionPtr = default;
 			nint* args = stackalloc nint[2];
 			args[0] = IL2CPP.Il2CppObjectBaseToPtr(t);
 			args[1] = IL2CPP.Il2CppObjectBaseToPtr(tex);
-			IL2CPP.il2cpp_runtime_invoke(MaskTarget.NativeMethodInfoPtr_SetRenderBuffer_Public_Void_Terrain_RenderTexture_0, IL2CPP.Il2CppObjectBaseToPtrNotNull(this), (void**)args, ref ptr);
-			Il2CppException.RaiseExceptionIfNecessary(ptr);
+			IL2CPP.il2cpp_runtime_invoke(MaskTarget.NativeMethodInfoPtr_SetRenderBuffer_Public_Void_Terrain_RenderTexture_0, IL2CPP.Il2CppObjectBaseToPtrNotNull(this), (void**)args, ref exceptionPtr);
+			Il2CppException.RaiseExceptionIfNecessary(exceptionPtr);
 		}
 		[CallerCount(1), CachedScanResults(RefRangeStart = 611369, RefRangeEnd = 611370, XrefRangeStart = 611352, XrefRangeEnd = 611369, MetadataInitTokenRva = 0L, MetadataInitFlagRva = 0L)]
 		public unsafe void InitTempData(Il2CppReferenceArray<Terrain> terrains)
 		{
 			IL2CPP.Il2CppObjectBaseToPtrNotNull(this);
-			nint ptr = default;
+			nint exceptionPtr = default;
 			nint* args = stackalloc nint[1];
 			// The whole managed array is passed as a single native array pointer; a null array is
 			// passed as null.
 			args[0] = IL2CPP.Il2CppObjectBaseToPtr(terrains);
-			IL2CPP.il2cpp_runtime_invoke(MaskTarget.NativeMethodInfoPtr_InitTempData_Public_Void_Il2CppReferenceArray_1_Terrain_0, IL2CPP.Il2CppObjectBaseToPtrNotNull(this), (void**)args, ref ptr);
-			Il2CppException.RaiseExceptionIfNecessary(ptr);
+			IL2CPP.il2cpp_runtime_invoke(MaskTarget.NativeMethodInfoPtr_InitTempData_Public_Void_Il2CppReferenceArray_1_Terrain_0, IL2CPP.Il2CppObjectBaseToPtrNotNull(this), (void**)args, ref exceptionPtr);
+			Il2CppException.RaiseExceptionIfNecessary(exceptionPtr);
 		}
 		/// <summary>
 		/// Destroys each render texture of tempRenderData and sets the field to null; does nothing
@@ -239,9 +239,9 @@ namespace DraroTia.MicroVerseCore
 		[CallerCount(0), CachedScanResults(RefRangeStart = 0, RefRangeEnd = 0, XrefRangeStart = 611370, XrefRangeEnd = 611379, MetadataInitTokenRva = 0L, MetadataInitFlagRva = 0L)]
 		public unsafe MaskTarget() : this(IL2CPP.il2cpp_object_new(Il2CppClassPointerStore<MaskTarget>.NativeClassPtr))
 		{
-			nint ptr = default;
-			IL2CPP.il2cpp_runtime_invoke(MaskTarget.NativeMethodInfoPtr__ctor_Public_Void_0, IL2CPP.Il2CppObjectBaseToPtrNotNull(this), null, ref ptr);
-			Il2CppException.RaiseExceptionIfNecessary(ptr);
+			nint exceptionPtr = default;
+			IL2CPP.il2cpp_runtime_invoke(MaskTarget.NativeMethodInfoPtr__ctor_Public_Void_0, IL2CPP.Il2CppObjectBaseToPtrNotNull(this), null, ref exceptionPtr);
+			Il2CppException.RaiseExceptionIfNecessary(exceptionPtr);
 		}
 		static MaskTarget()
 		{
